@@ -15,9 +15,6 @@ namespace GrozaTVD
         public frmLoadHistory()
         {
             InitializeComponent();
-            // Root is read only here, so setting it after construction leaves the delete item as
-            // it is.
-            tsMenuFilesDelete.Enabled = Root;
             ColumnSorter = new ListViewColumnSorter();
             ColumnSorter.Order = SortOrder.None;
             listFiles.ListViewItemSorter = ColumnSorter;
@@ -35,6 +32,9 @@ namespace GrozaTVD
             control = listHistory.GetType();
             prop = control.GetProperty("DoubleBuffered", BindingFlags.NonPublic | BindingFlags.Instance);
             prop.SetValue(listHistory, true, null);
+
+            // Root is read when the form loads, so the value the caller set before showing it counts.
+            tsMenuFilesDelete.Enabled = Root;
 
             string[] t = new string[3];
             bool bFind = false;

@@ -155,6 +155,31 @@ public class ProgramTests : IDisposable
         });
     }
 
+    [Fact]
+    public void DeleteItemRemovesTheRightClickedFileOnlyForRoot()
+    {
+        var form = Browser();
+        form.Root = true;
+        Show(form, () =>
+        {
+            form.cmbSelectDevice.SelectedItem = "5";
+            Click(Get<ListView>(form, "listFiles"), 0, MouseButtons.Right);
+            ToolStripMenuItem delete = Get<ToolStripMenuItem>(form, "tsMenuFilesDelete");
+            Assert.True(delete.Enabled);
+            delete.PerformClick();
+            Assert.False(File.Exists(Path.Combine(archive, "Автосохранение_5_03.02.2024_09.30.00.csv")));
+            Assert.Equal(new[] { "01.02.2024 13:45:10", "15.01.2024 08:00:00" }, Files(form));
+            form.Close();
+        });
+
+        var user = new frmLoadHistory();
+        Show(user, () =>
+        {
+            Assert.False(Get<ToolStripMenuItem>(user, "tsMenuFilesDelete").Enabled);
+            user.Close();
+        });
+    }
+
     static ListView Messages(params string[] rows)
     {
         var list = new ListView();
