@@ -163,9 +163,11 @@ namespace GrozaTVD
                         listHistory.BeginUpdate();
                         for (int i = 1; i < count; i++)
                         {
-                            // Each line needs at least seven semicolon fields. Field 4 is the
-                            // event, and an exact match in MessageAlarm turns the row red.
+                            // A line with fewer than seven semicolon fields is shown with the
+                            // missing ones empty. Field 4 is the event, and an exact match in
+                            // MessageAlarm turns the row red.
                             t = Lines[i].Split(';');
+                            Array.Resize(ref t, Math.Max(t.Length, 7));
                             listHistory.Items.Add(t[0]);
                             listHistory.Items[i - 1].SubItems.Add(t[1]);
                             listHistory.Items[i - 1].SubItems.Add(t[2]);

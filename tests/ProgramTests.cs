@@ -86,7 +86,7 @@ public class ProgramTests : IDisposable
 
     frmLoadHistory Browser()
     {
-        Journal("Автосохранение_5_01.02.2024_13.45.10", "1;01.02.2024 13:45:10;1;3;Тревога;Дверь;", "2;01.02.2024 13:50:00;2;5;Норма;Окно;");
+        Journal("Автосохранение_5_01.02.2024_13.45.10", "1;01.02.2024 13:45:10;1;3;Тревога;Дверь;", "2;01.02.2024 13:50:00;2;5;Норма;Окно", "3;01.02.2024 13:55:00;1;3;Вскрытие;Дверь;");
         Journal("Автосохранение_5_15.01.2024_08.00.00");
         Journal("Автосохранение_5_03.02.2024_09.30.00");
         Journal("Автосохранение_7_01.02.2024_10.00.00");
@@ -147,10 +147,11 @@ public class ProgramTests : IDisposable
             form.cmbSelectDevice.SelectedItem = "5";
             Click(Get<ListView>(form, "listFiles"), 1, MouseButtons.Left);
             ListView history = Get<ListView>(form, "listHistory");
-            Assert.Equal(new[] { "Дверь", "Окно" }, history.Items.Cast<ListViewItem>().Select(i => i.SubItems[5].Text));
+            Assert.Equal(new[] { "Дверь", "Окно", "Дверь" }, history.Items.Cast<ListViewItem>().Select(i => i.SubItems[5].Text));
             Assert.Equal(Color.Red, history.Items[0].ForeColor);
             Assert.NotEqual(Color.Red, history.Items[1].ForeColor);
-            Assert.Equal("2", Get<ToolStripStatusLabel>(form, "tslFindCountString").Text);
+            Assert.Equal(Color.Red, history.Items[2].ForeColor);
+            Assert.Equal("3", Get<ToolStripStatusLabel>(form, "tslFindCountString").Text);
             form.Close();
         });
     }
