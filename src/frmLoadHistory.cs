@@ -41,15 +41,15 @@ namespace GrozaTVD
             try
             {
                 // Only files named Автосохранение_<address>_... contribute an address, and each
-                // address is added once. Any exception ends the scan silently, keeping the
-                // addresses found so far.
+                // address is added once; other names are skipped. Any exception ends the scan
+                // silently, keeping the addresses found so far.
                 files = root.GetFiles("*.csv");
                 if (files != null)
                 {
                     foreach (FileInfo file in files)
                     {
                         t = Path.GetFileNameWithoutExtension(file.FullName).Split('_');
-                        if (t[0] == "Автосохранение")
+                        if (t[0] == "Автосохранение" && t.Length > 1)
                         {
                             bFind = false;
                             foreach (var item in cmbSelectDevice.Items)
@@ -90,15 +90,15 @@ namespace GrozaTVD
             listFiles.Items.Clear();
             try
             {
-                // Unlike the address scan, every file is taken here and the prefix is not checked.
-                // Only the second name part must equal the address.
-                files = root.GetFiles("*.*");
+                // Only journals named Автосохранение_<address>_<date>_<time>.csv are listed, as
+                // opening and deleting rebuild that name; other files are skipped.
+                files = root.GetFiles("*.csv");
                 if (files != null)
                 {
                     foreach (FileInfo file in files)
                     {
                         t = Path.GetFileNameWithoutExtension(file.FullName).Split('_');
-                        if (t[1] == addr)
+                        if (t.Length == 4 && t[0] == "Автосохранение" && t[1] == addr)
                         {
                             // Name parts are prefix_address_date_time. The time is stored with
                             // dots, so 13.45 is shown as 13:45.

@@ -110,12 +110,20 @@ public class ProgramTests : IDisposable
     public void BrowserListsAddressesOnceAndTheChosenAddressFilesNewestFirst()
     {
         var form = Browser();
+        Journal("Автосохранение");
         Show(form, () =>
         {
             Assert.Equal(new[] { "5", "7" }, form.cmbSelectDevice.Items.Cast<string>());
             form.cmbSelectDevice.SelectedItem = "5";
             Assert.Equal(new[] { "03.02.2024 09:30:00", "01.02.2024 13:45:10", "15.01.2024 08:00:00" }, Files(form));
             Assert.Equal("3", Get<ToolStripStatusLabel>(form, "tslFindCountFiles").Text);
+            form.Close();
+        });
+        // The chosen address is kept for the next time the browser is shown.
+        Show(form, () =>
+        {
+            Assert.Equal("5", form.cmbSelectDevice.Text);
+            Assert.Equal(3, Files(form).Length);
             form.Close();
         });
     }
