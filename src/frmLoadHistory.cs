@@ -36,7 +36,7 @@ namespace GrozaTVD
             // Root is read when the form loads, so the value the caller set before showing it counts.
             tsMenuFilesDelete.Enabled = Root;
 
-            string[] t = new string[3];
+            string[] t;
             bool bFind = false;
             try
             {
@@ -83,7 +83,7 @@ namespace GrozaTVD
 
         private void RefreshFiles(string addr)
         {
-            string[] t = new string[4];
+            string[] t;
             int listCount = 0;
             // Sorting is off while items are added and is applied once at the end, newest first.
             ColumnSorter.Order = SortOrder.None;
@@ -145,7 +145,7 @@ namespace GrozaTVD
         {
             if (e.Button == MouseButtons.Left)
             {
-                string[] t = new string[6];
+                string[] t;
                 int count = 0;
                 try
                 {
